@@ -1,0 +1,20 @@
+namespace Obsalin
+{
+    /// <summary>Interface texts; another instance put in BaseConfig&lt;CT&gt;.Current translates the forms.</summary>
+    public class CT : BaseConfig<CT>
+    {
+        public string Options { get; set; } = "Options";
+        public string Filters { get; set; } = "Filters";
+        public string Login { get; set; } = "Login";
+        public string Username { get; set; } = "Username";
+        public string Password { get; set; } = "Password";
+        public string IsSaveOnlyHasPhone { get; set; } = "Save only results that have a phone number";
+        public string Interval { get; set; } = "Interval";
+        public string GetDetail { get; set; } = "Get detail";
+        public string NextPage { get; set; } = "Next page";
+        public string Seconds { get; set; } = "seconds";
+        public string FilterBlockedUrls { get; set; } = "Blocked URLs, one a line";
+        public string ResetDefault { get; set; } = "Reset default";
+        public string PhoneInitial { get; set; } = "phone initials to keep";
+    }
+}
