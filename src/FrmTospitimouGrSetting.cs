@@ -118,7 +118,7 @@ namespace Obsalin
             LblOptions.Text = translation.Options;
             IsSaveOnlyHasPhone.Text = translation.IsSaveOnlyHasPhone;
             LblInterval.Text = translation.Interval;
-            LblIntervalList.Text = translation.GetDetail;
+            LblIntervalList.Text = translation.GetList;
             LblIntervalNextPage.Text = translation.NextPage;
             LblIntervalDetail.Text = translation.GetDetail;
             LblSecond1.Text = translation.Seconds;

@@ -120,6 +120,7 @@ public class FrmTospitimouGrSettingTests
                 Assert.Equal("Optionen", form.Text);
                 Assert.Equal("Filter", Get<TabPage>(form, "TabFilters").Text);
                 Assert.Equal("Sekunden", Get<Label>(form, "LblSecond3").Text);
+                Assert.Equal("Get list", Get<Label>(form, "LblIntervalList").Text);
                 Assert.Equal("Zurücksetzen", Get<Button>(form, "BtnReset").Text);
             }
         }
