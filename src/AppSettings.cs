@@ -5,50 +5,50 @@ namespace Obsalin;
 public class AppSettings
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string bm;
+	private string phoneFormat;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string bn;
+	private string filterPhoneInitial;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string bo;
+	private string username;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string bp;
+	private string password;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private bool bq;
+	private bool isSaveOnlyHasPhone;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private int br;
+	private int intervalListMin;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private int bs;
+	private int intervalListMax;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private int bt;
+	private int intervalNextPageMin;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private int bu;
+	private int intervalNextPageMax;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private int bv;
+	private int intervalDetailMin;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private int bw;
+	private int intervalDetailMax;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string bx;
+	private string filterUrls;
 
 	public string PhoneFormat
 	{
 		get
 		{
-			return bm;
+			return phoneFormat;
 		}
 		set
 		{
-			bm = value;
+			phoneFormat = value;
 		}
 	}
 
@@ -56,11 +56,11 @@ public class AppSettings
 	{
 		get
 		{
-			return bn;
+			return filterPhoneInitial;
 		}
 		set
 		{
-			bn = value;
+			filterPhoneInitial = value;
 		}
 	}
 
@@ -68,11 +68,11 @@ public class AppSettings
 	{
 		get
 		{
-			return bo;
+			return username;
 		}
 		set
 		{
-			bo = value;
+			username = value;
 		}
 	}
 
@@ -80,11 +80,11 @@ public class AppSettings
 	{
 		get
 		{
-			return bp;
+			return password;
 		}
 		set
 		{
-			bp = value;
+			password = value;
 		}
 	}
 
@@ -92,11 +92,11 @@ public class AppSettings
 	{
 		get
 		{
-			return bq;
+			return isSaveOnlyHasPhone;
 		}
 		set
 		{
-			bq = value;
+			isSaveOnlyHasPhone = value;
 		}
 	}
 
@@ -104,11 +104,11 @@ public class AppSettings
 	{
 		get
 		{
-			return br;
+			return intervalListMin;
 		}
 		set
 		{
-			br = value;
+			intervalListMin = value;
 		}
 	}
 
@@ -116,11 +116,11 @@ public class AppSettings
 	{
 		get
 		{
-			return bs;
+			return intervalListMax;
 		}
 		set
 		{
-			bs = value;
+			intervalListMax = value;
 		}
 	}
 
@@ -128,11 +128,11 @@ public class AppSettings
 	{
 		get
 		{
-			return bt;
+			return intervalNextPageMin;
 		}
 		set
 		{
-			bt = value;
+			intervalNextPageMin = value;
 		}
 	}
 
@@ -140,11 +140,11 @@ public class AppSettings
 	{
 		get
 		{
-			return bu;
+			return intervalNextPageMax;
 		}
 		set
 		{
-			bu = value;
+			intervalNextPageMax = value;
 		}
 	}
 
@@ -152,11 +152,11 @@ public class AppSettings
 	{
 		get
 		{
-			return bv;
+			return intervalDetailMin;
 		}
 		set
 		{
-			bv = value;
+			intervalDetailMin = value;
 		}
 	}
 
@@ -164,11 +164,11 @@ public class AppSettings
 	{
 		get
 		{
-			return bw;
+			return intervalDetailMax;
 		}
 		set
 		{
-			bw = value;
+			intervalDetailMax = value;
 		}
 	}
 
@@ -176,11 +176,11 @@ public class AppSettings
 	{
 		get
 		{
-			return bx;
+			return filterUrls;
 		}
 		set
 		{
-			bx = value;
+			filterUrls = value;
 		}
 	}
 

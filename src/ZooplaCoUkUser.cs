@@ -5,17 +5,17 @@ namespace Obsalin;
 public class ZooplaCoUkUser
 {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private ZooplaCoUkUserData bz;
+	private ZooplaCoUkUserData userData;
 
 	public ZooplaCoUkUserData data
 	{
 		get
 		{
-			return bz;
+			return userData;
 		}
 		set
 		{
-			bz = value;
+			userData = value;
 		}
 	}
 }
