@@ -188,8 +188,8 @@ public class AppSettings
 	{
 		Username = "";
 		Password = "";
-		PhoneFormat = global::Module1.SERT("", 951970946);
-		FilterPhoneInitial = global::Module1.SERT("\u13a8\u13a1\u13af\u13a1\u13ae\u13a1\u13ad\u13a1\u13ac", 459936666);
+		PhoneFormat = Module1.SERT("", 951970946);
+		FilterPhoneInitial = Module1.SERT("\u13a8\u13a1\u13af\u13a1\u13ae\u13a1\u13ad\u13a1\u13ac", 459936666);
 		IsSaveOnlyHasPhone = false;
 		IntervalListMin = 1;
 		IntervalListMax = 5;
@@ -197,6 +197,6 @@ public class AppSettings
 		IntervalNextPageMax = 5;
 		IntervalDetailMin = 1;
 		IntervalDetailMax = 5;
-		FilterUrls = global::Module1.SERT("", 866579828);
+		FilterUrls = Module1.SERT("", 866579828);
 	}
 }
