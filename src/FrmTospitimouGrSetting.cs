@@ -138,12 +138,12 @@ namespace Obsalin
 
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    var tmp = PhoneFormat.Text.GetBetween(Module1.SERT("㻕", 760168189), Module1.SERT("횗", 917427902));
+                    var prefix = PhoneFormat.Text.GetBetween(Module1.SERT("㻕", 760168189), Module1.SERT("횗", 917427902));
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
                         var inits = FilterPhoneInitial.Text.Split(new[] { Module1.SERT("쌲", 947110665) }, StringSplitOptions.None);
                         var lst = new List<string>();
-                        foreach (var init in inits) lst.Add(tmp + init + Module1.SERT("១១", 1246631833));
+                        foreach (var init in inits) lst.Add(prefix + init + Module1.SERT("១១", 1246631833));
                         content = string.Join(Module1.SERT("ﷴﷸ", 667942360), lst);
                     }
                 }
